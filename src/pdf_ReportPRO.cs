@@ -1,0 +1,245 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+namespace FACTURACION
+{
+    public class pdf_ReportPRO
+    {
+        /// <summary>
+        /// Builds REPORTE.pdf listing sales between Global.Desde and Global.Hasta, with the grand
+        /// total shown above the table.
+        /// </summary>
+        public Object Mostrar_ReportPRO_pdf()
+        {
+            string filename = "REPORTE.pdf";
+
+            // Inicializar Document
+            Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
+            PdfWriter writer = PdfWriter.GetInstance(bat_conf, new FileStream(filename, FileMode.Create, FileAccess.Write,
+            FileShare.None));
+            // NO_COMPRESSION with full compression: the stream level is unset while
+            // cross-reference streams are still compressed.
+            writer.CompressionLevel = (int)PdfStream.NO_COMPRESSION;
+            // Modo compresion
+            writer.SetFullCompression();
+            // abrir documento
+            bat_conf.Open();
+            bat_conf.NewPage();
+
+
+
+
+            //definir posiciones
+
+            try
+            {
+                //LOGO ENTEZO: Tipo BMP PNG etc
+                Image ImgBanner = Image.GetInstance("logo.png", true);
+
+                // Controlar la compresion
+                ImgBanner.CompressionLevel = (int)PdfStream.NO_COMPRESSION;
+
+                //Agregar a documento
+                bat_conf.Add(ImgBanner);
+                /////////
+            }
+            catch (Exception) { }
+
+
+            float PosCab = bat_conf.PageSize.Top;
+
+
+
+
+
+            // resumen
+            PdfContentByte cb = writer.DirectContent;
+            //fecha
+
+            Paragraph p1 = new Paragraph();
+            p1.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 10, BaseColor.BLACK);
+            p1.Add("REPORTE DE VENTAS\nDesde " + Global.Desde.ToString("dd-MM-yyyy") + ", Hasta " + Global.Hasta.ToString("dd-MM-yyyy") + ".");
+            p1.Alignment = Element.ALIGN_LEFT;
+            bat_conf.Add(p1);
+
+
+
+            //TABLA
+            PdfPTable FacturaTable = new PdfPTable(6);
+            Paragraph paragraph = new Paragraph();
+            paragraph.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK);
+            paragraph.Add("FECHA");
+
+
+            Paragraph paragraph2 = new Paragraph();
+            paragraph2.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK);
+            paragraph2.Add("CÓDIGO");
+
+
+
+            Phrase phrase3 = new Phrase("CANT", FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+            PdfPCell phrase1 = new PdfPCell(phrase3);
+            phrase1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
+            phrase1.BackgroundColor = new BaseColor(224, 255, 255);
+
+            Paragraph paragraph3 = new Paragraph();
+            paragraph3.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK);
+            paragraph3.Add("DESCRIPCION");
+
+
+            Phrase phrase4 = new Phrase("PRECIO/U", FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+            PdfPCell phrase2 = new PdfPCell(phrase4);
+            phrase2.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+            phrase2.BackgroundColor = new BaseColor(224, 255, 255);
+
+            Phrase phrase5 = new Phrase("SUBTOTAL", FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+            PdfPCell phrase6 = new PdfPCell(phrase5);
+            phrase6.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+            phrase6.BackgroundColor = new BaseColor(224, 255, 255);
+
+            FacturaTable.HorizontalAlignment = Element.ALIGN_LEFT;
+            FacturaTable.TotalWidth = 545f;
+            FacturaTable.LockedWidth = true;
+            // Six widths summing to 544 against a total of 545; SetWidths treats them as
+            // proportions, so the count must match the six columns.
+            float[] widths = new float[] { 55f, 75f, 30f, 254f, 65f, 65};
+            FacturaTable.SetWidths(widths);
+            FacturaTable.DefaultCell.BackgroundColor = new BaseColor(224, 255, 255);
+            FacturaTable.DefaultCell.BorderColor = new BaseColor(0, 0, 0);
+
+            FacturaTable.AddCell(paragraph);
+            FacturaTable.AddCell(paragraph2);
+            FacturaTable.AddCell(phrase1);
+            FacturaTable.AddCell(paragraph3);
+            FacturaTable.AddCell(phrase2);
+            FacturaTable.AddCell(phrase6);
+
+
+            FacturaTable.DefaultCell.BackgroundColor = new BaseColor(255, 255, 255);
+
+
+
+            //query a tabla ventas
+            SQLiteDataReader QuerySQLite = null;
+            // Dates compare as text, so FECHA must be stored as yyyy-MM-dd for the range to work;
+            // cant, descripcion and venta come from an arbitrary row of each group.
+            string query = "SELECT fecha,codigo,cant,descripcion,venta,SUM(venta*cant) monto FROM ventas WHERE FECHA>= @desde AND FECHA<= @hasta GROUP BY fecha,codigo ORDER BY id";
+            SQLiteCommand q = new SQLiteCommand(query, Global.conexion);
+            q.Parameters.AddWithValue("@desde", Global.Desde.ToString("yyyy-MM-dd"));
+            q.Parameters.AddWithValue("@hasta", Global.Hasta.ToString("yyyy-MM-dd"));
+            QuerySQLite = q.ExecuteReader();
+
+
+
+            // With no rows only the header row and a zero total are printed.
+            if (QuerySQLite.HasRows)
+            {
+                while (QuerySQLite.Read())
+                {
+                    Paragraph paragraph4 = new Paragraph();
+                    paragraph4.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK);
+                    paragraph4.Add(DateTime.Parse(QuerySQLite.GetString(0)).ToString("dd-MM-yyyy"));
+
+
+                    Paragraph paragraph5 = new Paragraph();
+                    paragraph5.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK);
+                    paragraph5.Add(QuerySQLite.GetString(1));
+
+
+                    Phrase phrase7 = new Phrase(string.Format("{0:0.##}", QuerySQLite.GetDouble(2)), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+                    PdfPCell phrase71 = new PdfPCell(phrase7);
+                    phrase71.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
+                    phrase71.BackgroundColor = new BaseColor(255, 255, 255);
+                    phrase71.BorderColor = new BaseColor(211, 211, 211);
+
+
+
+                    Phrase phrase8 = new Phrase(QuerySQLite.GetString(3), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+                    PdfPCell phrase81 = new PdfPCell(phrase8);
+                    phrase81.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
+                    phrase81.BackgroundColor = new BaseColor(255, 255, 255);
+                    phrase81.BorderColor = new BaseColor(211, 211, 211);
+
+                    Phrase phrase9 = new Phrase(string.Format("{0:#,##0.##}", QuerySQLite.GetDouble(4)), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+                    PdfPCell phrase91 = new PdfPCell(phrase9);
+                    phrase91.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+                    phrase91.BackgroundColor = new BaseColor(255, 255, 255);
+                    phrase91.BorderColor = new BaseColor(211, 211, 211);
+
+
+                    Phrase phrase11 = new Phrase(string.Format("{0:#,##0.##}", QuerySQLite.GetDouble(5)), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
+                    PdfPCell phrase10 = new PdfPCell(phrase11);
+                    phrase10.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+                    phrase10.BackgroundColor = new BaseColor(255, 255, 255);
+                    phrase10.BorderColor = new BaseColor(211, 211, 211);
+
+
+                    //--------------
+
+
+
+                    FacturaTable.DefaultCell.BorderColor = new BaseColor(211, 211, 211);
+                    FacturaTable.AddCell(paragraph4);
+                    FacturaTable.AddCell(paragraph5);
+                    FacturaTable.AddCell(phrase71);
+                    FacturaTable.AddCell(phrase81);
+                    FacturaTable.AddCell(phrase91);
+                    FacturaTable.AddCell(phrase10);
+
+                    // Total_Rep_Prod is never reset here, so a second report in the same session
+                    // adds onto the previous total.
+                    Global.Total_Rep_Prod = Global.Total_Rep_Prod + QuerySQLite.GetDouble(5);
+
+
+
+                }
+
+                QuerySQLite.Close();
+            }
+            // Closing an already closed reader does nothing, so the call after the if block is
+            // harmless when rows existed.
+            QuerySQLite.Close();
+
+
+            Paragraph pd3 = new Paragraph();
+            pd3.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 14, BaseColor.BLUE);
+            pd3.Add("Valor Total " + Global.Simb + " " + string.Format("{0:#,##0.##}", Global.Total_Rep_Prod));
+            pd3.Alignment = Element.ALIGN_RIGHT;
+            bat_conf.Add(pd3);
+
+
+            Paragraph p2 = new Paragraph();
+            // A 2-point dot adds a small gap between the total and the table.
+            p2.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 2, BaseColor.BLACK);
+            p2.Add(".");
+            p2.Alignment = Element.ALIGN_LEFT;
+            bat_conf.Add(p2);
+
+            // The table is added after the total, so the total appears above the rows.
+            bat_conf.Add(FacturaTable);
+
+
+
+            writer.Flush();
+            // cerrar doc
+            bat_conf.Close();
+            //enviar a open
+            System.Diagnostics.Process.Start(filename);
+
+
+
+
+
+
+
+
+
+
+
+
+            return null;
+        }
+    }
+}
