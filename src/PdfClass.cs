@@ -29,8 +29,9 @@ namespace FACTURACION
             Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
             // FileShare.None with FileMode.Create throws if factura.pdf is still open in a viewer
             // from the previous page or run.
-            PdfWriter writer = PdfWriter.GetInstance(bat_conf, new FileStream(filename, FileMode.Create, FileAccess.Write,
-            FileShare.None));
+            FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
+            FileShare.None);
+            PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
             writer.CompressionLevel = (int)PdfStream.BEST_COMPRESSION;
             // Modo compresion
             writer.SetFullCompression();
@@ -363,20 +364,18 @@ namespace FACTURACION
 
                 BaseFont bfTimes5 = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
                 cb.SetFontAndSize(bfTimes5, 8);
-                // string.Format here uses the number text as the format and ignores the "0.##"
-                // argument, so subtotals appear with default ToString formatting and no
-                // separators.
+                // Subtotals are written with up to two decimals and no separators.
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "SUBTOTALES                                                                  " +
-                                   ("         " + string.Format(Global.SumExe.ToString(), "0.##")).Substring(("         " + string.Format(Global.SumExe.ToString(), "0.##")).Length - 9, 9) + "  " +
-                                   ("         " + string.Format(Global.Sum5.ToString(), "0.##")).Substring(("         " + string.Format(Global.Sum5.ToString(), "0.##")).Length - 9, 9) + " " +
-                                   ("         " + string.Format(Global.Sum10.ToString(), "0.##")).Substring(("         " + string.Format(Global.Sum10.ToString(), "0.##")).Length - 9, 9),
+                                   ("         " + string.Format("{0:0.##}", Global.SumExe)).Substring(("         " + string.Format("{0:0.##}", Global.SumExe)).Length - 9, 9) + "  " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum5)).Substring(("         " + string.Format("{0:0.##}", Global.Sum5)).Length - 9, 9) + " " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum10)).Substring(("         " + string.Format("{0:0.##}", Global.Sum10)).Length - 9, 9),
                                    61.5f, (float)(PosCab - 327), 0);
 
                 // Escribir Mensaje
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "SUBTOTALES                                                                  " +
-                                   ("         " + string.Format(Global.SumExe.ToString(), "0.##")).Substring(("         " + string.Format(Global.SumExe.ToString(), "0.##")).Length - 9, 9) + "  " +
-                                   ("         " + string.Format(Global.Sum5.ToString(), "0.##")).Substring(("         " + string.Format(Global.Sum5.ToString(), "0.##")).Length - 9, 9) + " " +
-                                   ("         " + string.Format(Global.Sum10.ToString(), "0.##")).Substring(("         " + string.Format(Global.Sum10.ToString(), "0.##")).Length - 9, 9),
+                                   ("         " + string.Format("{0:0.##}", Global.SumExe)).Substring(("         " + string.Format("{0:0.##}", Global.SumExe)).Length - 9, 9) + "  " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum5)).Substring(("         " + string.Format("{0:0.##}", Global.Sum5)).Length - 9, 9) + " " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum10)).Substring(("         " + string.Format("{0:0.##}", Global.Sum10)).Length - 9, 9),
                                    61.5f, (float)(PosCab - 746), 0);
 
 
@@ -416,8 +415,18 @@ namespace FACTURACION
                 writer.Flush();
                 // cerrar doc
                 bat_conf.Close();
+                // el escritor no cierra el archivo que recibe
+                archivo.Close();
                 //enviar a open
-                System.Diagnostics.Process.Start(filename);
+                try
+                {
+                    System.Diagnostics.Process.Start(filename);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // Mono en Linux no abre el documento por sí mismo: se lo pasa a xdg-open
+                    System.Diagnostics.Process.Start("xdg-open", filename);
+                }
                 // Query termino
                 QuerySQLiteR.Close();
 

@@ -14,11 +14,13 @@ namespace FACTURACION
         public Object Mostrar_ReportPRO_pdf()
         {
             string filename = "REPORTE.pdf";
+            Global.Total_Rep_Prod = 0;
 
             // Inicializar Document
             Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
-            PdfWriter writer = PdfWriter.GetInstance(bat_conf, new FileStream(filename, FileMode.Create, FileAccess.Write,
-            FileShare.None));
+            FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
+            FileShare.None);
+            PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
             // NO_COMPRESSION with full compression: the stream level is unset while
             // cross-reference streams are still compressed.
             writer.CompressionLevel = (int)PdfStream.NO_COMPRESSION;
@@ -188,8 +190,6 @@ namespace FACTURACION
                     FacturaTable.AddCell(phrase91);
                     FacturaTable.AddCell(phrase10);
 
-                    // Total_Rep_Prod is never reset here, so a second report in the same session
-                    // adds onto the previous total.
                     Global.Total_Rep_Prod = Global.Total_Rep_Prod + QuerySQLite.GetDouble(5);
 
 
@@ -225,8 +225,18 @@ namespace FACTURACION
             writer.Flush();
             // cerrar doc
             bat_conf.Close();
+            // el escritor no cierra el archivo que recibe
+            archivo.Close();
             //enviar a open
-            System.Diagnostics.Process.Start(filename);
+            try
+            {
+                System.Diagnostics.Process.Start(filename);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono en Linux no abre el documento por sí mismo: se lo pasa a xdg-open
+                System.Diagnostics.Process.Start("xdg-open", filename);
+            }
 
 
 
