@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace FACTURACION
@@ -7,6 +10,55 @@ namespace FACTURACION
         public Form1()
         {
             InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            cmbCondicion.SelectedIndex = 0;
+            cmbIva.SelectedIndex = 2;
+            CargarItems();
+        }
+
+        // Muestra en la grilla los items de la venta actual.
+        private void CargarItems()
+        {
+            DataTable items = new DataTable();
+            new SQLiteDataAdapter("SELECT CODIGO, CANT, DESCRIPCION, IVA, VENTA FROM TEMPORAL", Global.conexion).Fill(items);
+            dgvItems.DataSource = items;
+        }
+
+        private void btnAgregar_Click(object sender, EventArgs e)
+        {
+            SQLiteCommand q = new SQLiteCommand("INSERT INTO TEMPORAL (CODIGO, CANT, DESCRIPCION, IVA, VENTA) VALUES (@codigo, @cant, @descripcion, @iva, @venta)", Global.conexion);
+            q.Parameters.AddWithValue("@codigo", txtCodigo.Text);
+            q.Parameters.AddWithValue("@cant", (double)numCantidad.Value);
+            q.Parameters.AddWithValue("@descripcion", txtDescripcion.Text);
+            q.Parameters.AddWithValue("@iva", double.Parse(cmbIva.Text));
+            q.Parameters.AddWithValue("@venta", (double)numPrecio.Value);
+            q.ExecuteNonQuery();
+            CargarItems();
+        }
+
+        private void btnFacturar_Click(object sender, EventArgs e)
+        {
+            Global.RazonS = txtRazonSocial.Text;
+            Global.RUC = txtRuc.Text;
+            Global.DIRECCION_F = txtDireccion.Text;
+            Global.mJE_ = txtMensaje.Text;
+            Global.Condi = cmbCondicion.Text;
+            // La venta queda en ventas para el reporte antes de que Facturar vacíe TEMPORAL.
+            SQLiteCommand q = new SQLiteCommand("INSERT INTO ventas (fecha, codigo, cant, descripcion, venta) SELECT @fecha, CODIGO, CANT, DESCRIPCION, VENTA FROM TEMPORAL", Global.conexion);
+            q.Parameters.AddWithValue("@fecha", DateTime.Today.ToString("yyyy-MM-dd"));
+            q.ExecuteNonQuery();
+            new PdfClass().Facturar();
+            CargarItems();
+        }
+
+        private void btnReporte_Click(object sender, EventArgs e)
+        {
+            Global.Desde = dtpDesde.Value;
+            Global.Hasta = dtpHasta.Value;
+            new pdf_ReportPRO().Mostrar_ReportPRO_pdf();
         }
     }
 }
