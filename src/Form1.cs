@@ -19,7 +19,7 @@ namespace FACTURACION
             CargarItems();
         }
 
-        // Muestra en la grilla los items de la venta actual.
+        // Shows the items of the current sale in the grid.
         private void CargarItems()
         {
             DataTable items = new DataTable();
@@ -46,7 +46,7 @@ namespace FACTURACION
             Global.DIRECCION_F = txtDireccion.Text;
             Global.mJE_ = txtMensaje.Text;
             Global.Condi = cmbCondicion.Text;
-            // La venta queda en ventas para el reporte antes de que Facturar vacíe TEMPORAL.
+            // The sale is kept in ventas for the report before Facturar empties TEMPORAL.
             SQLiteCommand q = new SQLiteCommand("INSERT INTO ventas (fecha, codigo, cant, descripcion, venta) SELECT @fecha, CODIGO, CANT, DESCRIPCION, VENTA FROM TEMPORAL", Global.conexion);
             q.Parameters.AddWithValue("@fecha", DateTime.Today.ToString("yyyy-MM-dd"));
             q.ExecuteNonQuery();

@@ -7,7 +7,7 @@ namespace FACTURACION
     static class Program
     {
         /// <summary>
-        /// Punto de entrada: abre fast.bill y muestra la ventana principal.
+        /// Opens fast.bill and shows the main window.
         /// </summary>
         [STAThread]
         static void Main()

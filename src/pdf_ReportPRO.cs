@@ -225,7 +225,7 @@ namespace FACTURACION
             writer.Flush();
             // cerrar doc
             bat_conf.Close();
-            // el escritor no cierra el archivo que recibe
+            // The writer does not close the stream it is given.
             archivo.Close();
             //enviar a open
             try
@@ -234,7 +234,7 @@ namespace FACTURACION
             }
             catch (System.ComponentModel.Win32Exception)
             {
-                // Mono en Linux no abre el documento por sí mismo: se lo pasa a xdg-open
+                // Mono on Linux cannot open a document by itself; xdg-open hands it to the viewer.
                 System.Diagnostics.Process.Start("xdg-open", filename);
             }
 
