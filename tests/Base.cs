@@ -1,5 +1,6 @@
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -14,6 +15,9 @@ namespace FACTURACION.Tests
     {
         static Base()
         {
+            // The PDFs format numbers in the current culture; the expected texts have comma group separators.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             File.Delete("fast.bill");
             Program.AbrirBase();
         }
@@ -25,7 +29,7 @@ namespace FACTURACION.Tests
 
         public static string Texto(string pdf)
         {
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout " + pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true });
+            var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout " + pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
             string texto = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return texto;
