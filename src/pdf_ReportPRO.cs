@@ -126,8 +126,8 @@ namespace FACTURACION
             //query a tabla ventas
             SQLiteDataReader QuerySQLite = null;
             // Dates compare as text, so FECHA must be stored as yyyy-MM-dd for the range to work;
-            // cant, descripcion and venta come from an arbitrary row of each group.
-            string query = "SELECT fecha,codigo,cant,descripcion,venta,SUM(venta*cant) monto FROM ventas WHERE FECHA>= @desde AND FECHA<= @hasta GROUP BY fecha,codigo ORDER BY id";
+            // each row sums the quantity of one product sold at one price on one day.
+            string query = "SELECT fecha,codigo,SUM(cant),descripcion,venta,SUM(venta*cant) monto FROM ventas WHERE FECHA>= @desde AND FECHA<= @hasta GROUP BY fecha,codigo,venta ORDER BY id";
             SQLiteCommand q = new SQLiteCommand(query, Global.conexion);
             q.Parameters.AddWithValue("@desde", Global.Desde.ToString("yyyy-MM-dd"));
             q.Parameters.AddWithValue("@hasta", Global.Hasta.ToString("yyyy-MM-dd"));

@@ -66,7 +66,7 @@ namespace FACTURACION.Tests
         public void Reporte_lists_the_sales_of_the_range()
         {
             Base.Vaciar();
-            new SQLiteCommand("INSERT INTO ventas (fecha, codigo, cant, descripcion, venta) VALUES ('2026-03-09', 'Y1', 1, 'YERBA MATE', 12000), ('2026-03-12', 'P2', 4, 'PAN', 2500)", Global.conexion).ExecuteNonQuery();
+            new SQLiteCommand("INSERT INTO ventas (fecha, codigo, cant, descripcion, venta) VALUES ('2026-03-09', 'Y1', 1, 'YERBA MATE', 12000), ('2026-03-12', 'P2', 4, 'PAN', 2500), ('2026-03-12', 'P2', 1, 'PAN', 2500)", Global.conexion).ExecuteNonQuery();
             using (var form = new Form1())
             {
                 form.Show();
@@ -75,9 +75,9 @@ namespace FACTURACION.Tests
                 Control<Button>(form, "btnReporte").PerformClick();
                 string reporte = Base.Texto("REPORTE.pdf");
                 Assert.Contains("Desde 10-03-2026, Hasta 12-03-2026.", reporte);
-                Assert.Matches(@"12-03-2026 +P2 +4 +PAN +2,500 +10,000", reporte);
+                Assert.Matches(@"12-03-2026 +P2 +5 +PAN +2,500 +12,500", reporte);
                 Assert.DoesNotContain("YERBA MATE", reporte);
-                Assert.Contains("Valor Total Gs. 10,000", reporte);
+                Assert.Contains("Valor Total Gs. 12,500", reporte);
 
                 Control<DateTimePicker>(form, "dtpDesde").Value = new DateTime(2026, 3, 13);
                 Control<Button>(form, "btnReporte").PerformClick();
