@@ -292,7 +292,7 @@ namespace FACTURACION
 
                     // Mostrar datos
                     string CODIGOx = (CODIGO + "             ").Substring(0, 13);
-                    string CANTx = (CANT.ToString() + "    ").Substring(0, 4);
+                    string CANTx = (CANT.ToString() + "    ").Substring(0, Math.Max(4, CANT.ToString().Length));
                     string DESCRIPCIONx = (DESCRIPCION + "                                              ").Substring(0, 46);
                     string Exentax = "         " + Exenta.ToString();
                     string PRECIOx = "         " + PRECIO.ToString();
@@ -300,11 +300,11 @@ namespace FACTURACION
                     string iva10x = "         " + iva10.ToString();
 
                     // Amounts are right-aligned by padding left and keeping the last 9 (or 10)
-                    // characters; a number longer than that loses its leading digits.
-                    string Exentax2 = Exentax.Substring(Exentax.Length - 9, 9);
-                    string PRECIOx2 = PRECIOx.Substring(PRECIOx.Length - 9, 9);
-                    string iva5x2 = iva5x.Substring(iva5x.Length - 10, 10);
-                    string iva10x2 = iva10x.Substring(iva10x.Length - 9, 9);
+                    // characters; a longer number is kept whole.
+                    string Exentax2 = Exentax.Substring(Math.Min(9, Exentax.Length - 9));
+                    string PRECIOx2 = PRECIOx.Substring(Math.Min(9, PRECIOx.Length - 9));
+                    string iva5x2 = iva5x.Substring(Math.Min(10, iva5x.Length - 10));
+                    string iva10x2 = iva10x.Substring(Math.Min(9, iva10x.Length - 9));
 
                     cb.BeginText();
                     cb.SetColorFill(BaseColor.BLACK);
@@ -364,18 +364,19 @@ namespace FACTURACION
 
                 BaseFont bfTimes5 = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
                 cb.SetFontAndSize(bfTimes5, 8);
-                // Subtotals are written with up to two decimals and no separators.
+                // Subtotals are written with up to two decimals and no separators, right-aligned in
+                // 9 characters or kept whole when longer.
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "SUBTOTALES                                                                  " +
-                                   ("         " + string.Format("{0:0.##}", Global.SumExe)).Substring(("         " + string.Format("{0:0.##}", Global.SumExe)).Length - 9, 9) + "  " +
-                                   ("         " + string.Format("{0:0.##}", Global.Sum5)).Substring(("         " + string.Format("{0:0.##}", Global.Sum5)).Length - 9, 9) + " " +
-                                   ("         " + string.Format("{0:0.##}", Global.Sum10)).Substring(("         " + string.Format("{0:0.##}", Global.Sum10)).Length - 9, 9),
+                                   ("         " + string.Format("{0:0.##}", Global.SumExe)).Substring(Math.Min(9, ("         " + string.Format("{0:0.##}", Global.SumExe)).Length - 9)) + "  " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum5)).Substring(Math.Min(9, ("         " + string.Format("{0:0.##}", Global.Sum5)).Length - 9)) + " " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum10)).Substring(Math.Min(9, ("         " + string.Format("{0:0.##}", Global.Sum10)).Length - 9)),
                                    61.5f, (float)(PosCab - 327), 0);
 
                 // Escribir Mensaje
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "SUBTOTALES                                                                  " +
-                                   ("         " + string.Format("{0:0.##}", Global.SumExe)).Substring(("         " + string.Format("{0:0.##}", Global.SumExe)).Length - 9, 9) + "  " +
-                                   ("         " + string.Format("{0:0.##}", Global.Sum5)).Substring(("         " + string.Format("{0:0.##}", Global.Sum5)).Length - 9, 9) + " " +
-                                   ("         " + string.Format("{0:0.##}", Global.Sum10)).Substring(("         " + string.Format("{0:0.##}", Global.Sum10)).Length - 9, 9),
+                                   ("         " + string.Format("{0:0.##}", Global.SumExe)).Substring(Math.Min(9, ("         " + string.Format("{0:0.##}", Global.SumExe)).Length - 9)) + "  " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum5)).Substring(Math.Min(9, ("         " + string.Format("{0:0.##}", Global.Sum5)).Length - 9)) + " " +
+                                   ("         " + string.Format("{0:0.##}", Global.Sum10)).Substring(Math.Min(9, ("         " + string.Format("{0:0.##}", Global.Sum10)).Length - 9)),
                                    61.5f, (float)(PosCab - 746), 0);
 
 

@@ -66,7 +66,9 @@ namespace FACTURACION.Tests
 
             new PdfClass().Facturar();
 
-            string subtotales = Array.Find(Base.Texto("factura.pdf").Split('\n'), l => l.Contains("SUBTOTALES"));
+            string factura = Base.Texto("factura.pdf");
+            Assert.Matches(@"0\.125 +FRACCION", factura);
+            string subtotales = Array.Find(factura.Split('\n'), l => l.Contains("SUBTOTALES"));
             Assert.Contains(" 123456.13", subtotales);
         }
 
