@@ -29,7 +29,7 @@ namespace FACTURACION
             Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
             // FileShare.None with FileMode.Create throws if factura.pdf is still open in a viewer
             // from the previous page or run.
-            FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
+            using FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
             FileShare.None);
             PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
             writer.CompressionLevel = (int)PdfStream.BEST_COMPRESSION;
@@ -454,15 +454,17 @@ namespace FACTURACION
                 SQLiteCommand qW = new SQLiteCommand(queryW, Global.conexion);
                 row = qW.ExecuteReader();
 
-                // The reader from this check is not closed before the recursive call reopens a
-                // reader on the same connection.
+                // The reader from this check is closed before the recursive call reopens a reader
+                // on the same connection.
                 if (row.HasRows)
                 {
+                    row.Close();
                     Global.CONTADOR_F = Global.CONTADOR_F + 1;
                     Facturar();
                 }
                 else
                 {
+                    row.Close();
                     // When no rows remain the counter goes back to 1, ready for the next sale.
                     Global.CONTADOR_F = 1;
                 }

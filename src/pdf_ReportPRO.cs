@@ -18,7 +18,7 @@ namespace FACTURACION
 
             // Inicializar Document
             Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
-            FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
+            using FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
             FileShare.None);
             PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
             // NO_COMPRESSION with full compression: the stream level is unset while
