@@ -32,7 +32,7 @@ namespace FACTURACION
             using FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
             FileShare.None);
             PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
-            writer.CompressionLevel = (int)PdfStream.BEST_COMPRESSION;
+            writer.CompressionLevel = PdfStream.BEST_COMPRESSION;
             // Modo compresion
             writer.SetFullCompression();
             // abrir documento

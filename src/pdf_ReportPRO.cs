@@ -23,7 +23,7 @@ namespace FACTURACION
             PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
             // NO_COMPRESSION with full compression: the stream level is unset while
             // cross-reference streams are still compressed.
-            writer.CompressionLevel = (int)PdfStream.NO_COMPRESSION;
+            writer.CompressionLevel = PdfStream.NO_COMPRESSION;
             // Modo compresion
             writer.SetFullCompression();
             // abrir documento
@@ -41,7 +41,7 @@ namespace FACTURACION
                 Image ImgBanner = Image.GetInstance("logo.png", true);
 
                 // Controlar la compresion
-                ImgBanner.CompressionLevel = (int)PdfStream.NO_COMPRESSION;
+                ImgBanner.CompressionLevel = PdfStream.NO_COMPRESSION;
 
                 //Agregar a documento
                 bat_conf.Add(ImgBanner);
