@@ -18,7 +18,6 @@ namespace FACTURACION
             // The internal number is the current time to the second, so two pages made within the
             // same second share a number.
             Global.NUM_FACT = DateTime.Now.ToString("ddMMyyyyHHmmss");
-            Form1 f = new Form1();
             string RAZONS = Global.RazonS, RUCS = Global.RUC, DIRECCION = Global.DIRECCION_F.ToUpper();
             string DATE = DateTime.Today.ToString("dd-MMM-yyyy"), HORA = " - Hora: " + DateTime.Now.ToString("HH:mm");
             string NUM = "                               Condición de Venta: " + Global.Condi + "            N° Interno: " + Global.NUM_FACT;
@@ -239,12 +238,11 @@ namespace FACTURACION
 
 
                 //detalles
-                SQLiteDataReader QuerySQLiteR = null;
                 // LIMIT 16 without ORDER BY takes whichever rows SQLite returns first; the DELETE
                 // below must remove the same 16 rows for paging to work.
                 string query = "SELECT ID,CODIGO,CANT, DESCRIPCION,IVA,VENTA,(VENTA*CANT) MONTO FROM TEMPORAL LIMIT 16";
                 SQLiteCommand q = new SQLiteCommand(query, Global.conexion);
-                QuerySQLiteR = q.ExecuteReader();
+                SQLiteDataReader QuerySQLiteR = q.ExecuteReader();
                 double PosDesc = 193;
                 double PosDesc2 = 612;
 
@@ -354,8 +352,7 @@ namespace FACTURACION
 
                     if (B2 != "00")
                     {
-                        string B3 = D.Substring(D.Length - 2, 2);
-                        NumTotal = NumTotal + " " + n.enletras(B3);
+                        NumTotal = NumTotal + " " + n.enletras(B2);
                     }
                 }
 
@@ -449,10 +446,9 @@ namespace FACTURACION
                 Global.TotalNum = 0;
 
                 //comprobar si existen mas items en tb para hacer mas paginas
-                SQLiteDataReader row = null;
                 string queryW = "SELECT CODIGO FROM TEMPORAL";
                 SQLiteCommand qW = new SQLiteCommand(queryW, Global.conexion);
-                row = qW.ExecuteReader();
+                SQLiteDataReader row = qW.ExecuteReader();
 
                 // The reader from this check is closed before the recursive call reopens a reader
                 // on the same connection.

@@ -124,14 +124,13 @@ namespace FACTURACION
 
 
             //query a tabla ventas
-            SQLiteDataReader QuerySQLite = null;
             // Dates compare as text, so FECHA must be stored as yyyy-MM-dd for the range to work;
             // each row sums the quantity of one product sold at one price on one day.
             string query = "SELECT fecha,codigo,SUM(cant),descripcion,venta,SUM(venta*cant) monto FROM ventas WHERE FECHA>= @desde AND FECHA<= @hasta GROUP BY fecha,codigo,venta ORDER BY id";
             SQLiteCommand q = new SQLiteCommand(query, Global.conexion);
             q.Parameters.AddWithValue("@desde", Global.Desde.ToString("yyyy-MM-dd"));
             q.Parameters.AddWithValue("@hasta", Global.Hasta.ToString("yyyy-MM-dd"));
-            QuerySQLite = q.ExecuteReader();
+            SQLiteDataReader QuerySQLite = q.ExecuteReader();
 
 
 
