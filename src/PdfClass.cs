@@ -25,29 +25,29 @@ namespace FACTURACION
 
 
             // Inicializar Document
-            Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
+            Document documento = new Document(PageSize.A4, 30, 20, 20, 20);
             // FileShare.None with FileMode.Create throws if factura.pdf is still open in a viewer
             // from the previous page or run.
             using FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
             FileShare.None);
-            PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
+            PdfWriter writer = PdfWriter.GetInstance(documento, archivo);
             writer.CompressionLevel = PdfStream.BEST_COMPRESSION;
             // Modo compresion
             writer.SetFullCompression();
             // abrir documento
-            bat_conf.Open();
+            documento.Open();
             
             
             
             // Every text and line is drawn twice on one A4 page: the original near the top and the
             // copy 419 points lower (for example 140 and 559).
-            bat_conf.NewPage();
+            documento.NewPage();
             PdfContentByte cb;
 
             {
                 //definir posiciones
                 //encabezados
-                float PosCab = bat_conf.PageSize.Top;
+                float PosCab = documento.PageSize.Top;
 
                 // resumen
                 cb = writer.DirectContent;
@@ -90,7 +90,7 @@ namespace FACTURACION
 
                 //---------------===*****CUADROS DEL REPORTE
 
-                Rectangle cuadro = new Rectangle(bat_conf.PageSize.Width - 20, 712, 60, 478.256f);
+                Rectangle cuadro = new Rectangle(documento.PageSize.Width - 20, 712, 60, 478.256f);
                 //cuadro
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
@@ -99,7 +99,7 @@ namespace FACTURACION
                 cb.Rectangle(cuadro);
                 cb.SetLineWidth(.5f);
                 
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 20, 293, 60, 59.256f);
+                cuadro = new Rectangle(documento.PageSize.Width - 20, 293, 60, 59.256f);
 
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
@@ -111,7 +111,7 @@ namespace FACTURACION
 
 
                 //cuadro titulos
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 20, 677, bat_conf.PageSize.Width - 170, 667);
+                cuadro = new Rectangle(documento.PageSize.Width - 20, 677, documento.PageSize.Width - 170, 667);
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
                 cuadro.BorderColor = new BaseColor(0, 0, 205);
@@ -119,7 +119,7 @@ namespace FACTURACION
                 cb.Rectangle(cuadro);
                 cb.SetLineWidth(.5f);
 
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 20, 258, bat_conf.PageSize.Width - 170, 248);
+                cuadro = new Rectangle(documento.PageSize.Width - 20, 258, documento.PageSize.Width - 170, 248);
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
                 cuadro.BorderColor = new BaseColor(0, 0, 205);
@@ -128,7 +128,7 @@ namespace FACTURACION
                 cb.SetLineWidth(.5f);
 
                 // linea vertical detalle
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 217, PosCab - 175, bat_conf.PageSize.Width - 445, PosCab - 319);
+                cuadro = new Rectangle(documento.PageSize.Width - 217, PosCab - 175, documento.PageSize.Width - 445, PosCab - 319);
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
                 cuadro.BorderColor = new BaseColor(0, 0, 205);
@@ -136,26 +136,7 @@ namespace FACTURACION
                 cb.Rectangle(cuadro);
                 cb.SetLineWidth(.5f);
 
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 217, 248, bat_conf.PageSize.Width - 445, 104);
-                cuadro.Border = Rectangle.BOX;
-                cuadro.BorderWidth = .5f;
-                cuadro.BorderColor = new BaseColor(0, 0, 205);
-                cb = writer.DirectContent;
-                cb.Rectangle(cuadro);
-                cb.SetLineWidth(.5f);
-
-
-
-
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 170, PosCab - 175, bat_conf.PageSize.Width - 470, PosCab - 319);
-                cuadro.Border = Rectangle.BOX;
-                cuadro.BorderWidth = .5f;
-                cuadro.BorderColor = new BaseColor(0, 0, 205);
-                cb = writer.DirectContent;
-                cb.Rectangle(cuadro);
-                cb.SetLineWidth(.5f);
-
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 170, 248, bat_conf.PageSize.Width - 470, 104);
+                cuadro = new Rectangle(documento.PageSize.Width - 217, 248, documento.PageSize.Width - 445, 104);
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
                 cuadro.BorderColor = new BaseColor(0, 0, 205);
@@ -164,7 +145,26 @@ namespace FACTURACION
                 cb.SetLineWidth(.5f);
 
 
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 120, PosCab - 175, bat_conf.PageSize.Width - 70, PosCab - 319);
+
+
+                cuadro = new Rectangle(documento.PageSize.Width - 170, PosCab - 175, documento.PageSize.Width - 470, PosCab - 319);
+                cuadro.Border = Rectangle.BOX;
+                cuadro.BorderWidth = .5f;
+                cuadro.BorderColor = new BaseColor(0, 0, 205);
+                cb = writer.DirectContent;
+                cb.Rectangle(cuadro);
+                cb.SetLineWidth(.5f);
+
+                cuadro = new Rectangle(documento.PageSize.Width - 170, 248, documento.PageSize.Width - 470, 104);
+                cuadro.Border = Rectangle.BOX;
+                cuadro.BorderWidth = .5f;
+                cuadro.BorderColor = new BaseColor(0, 0, 205);
+                cb = writer.DirectContent;
+                cb.Rectangle(cuadro);
+                cb.SetLineWidth(.5f);
+
+
+                cuadro = new Rectangle(documento.PageSize.Width - 120, PosCab - 175, documento.PageSize.Width - 70, PosCab - 319);
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
                 cuadro.BorderColor = new BaseColor(0, 0, 205);
@@ -172,7 +172,7 @@ namespace FACTURACION
                 cb.Rectangle(cuadro);
 
 
-                cuadro = new Rectangle(bat_conf.PageSize.Width - 120, 248, bat_conf.PageSize.Width - 70, 104);
+                cuadro = new Rectangle(documento.PageSize.Width - 120, 248, documento.PageSize.Width - 70, 104);
                 cuadro.Border = Rectangle.BOX;
                 cuadro.BorderWidth = .5f;
                 cuadro.BorderColor = new BaseColor(0, 0, 205);
@@ -187,48 +187,48 @@ namespace FACTURACION
 
                 // Horizontal rules come in pairs, original then copy; only the last Stroke call
                 // colours them, and every pending path is stroked together.
-                cb.MoveTo(bat_conf.PageSize.Width - 20, PosCab - 175);
+                cb.MoveTo(documento.PageSize.Width - 20, PosCab - 175);
                 cb.LineTo(60, PosCab - 175);
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, 248);
+                cb.MoveTo(documento.PageSize.Width - 20, 248);
                 cb.LineTo(60, 248);
                 cb.SetColorStroke(new iTextSharp.text.BaseColor(System.Drawing.Color.Blue));
                 cb.Stroke();
 
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, PosCab - 185);
+                cb.MoveTo(documento.PageSize.Width - 20, PosCab - 185);
                 cb.LineTo(60, PosCab - 185);
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, 238);
+                cb.MoveTo(documento.PageSize.Width - 20, 238);
                 cb.LineTo(60, 238);
                 cb.SetColorStroke(new iTextSharp.text.BaseColor(System.Drawing.Color.Blue));
                 cb.Stroke();
 
 
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, PosCab - 319);
+                cb.MoveTo(documento.PageSize.Width - 20, PosCab - 319);
                 cb.LineTo(60, PosCab - 319);
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, 104);
+                cb.MoveTo(documento.PageSize.Width - 20, 104);
                 cb.LineTo(60, 104);
                 cb.SetColorStroke(new iTextSharp.text.BaseColor(System.Drawing.Color.Blue));
                 cb.Stroke();
 
 
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, PosCab - 330);
+                cb.MoveTo(documento.PageSize.Width - 20, PosCab - 330);
                 cb.LineTo(60, PosCab - 330);
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, 93);
+                cb.MoveTo(documento.PageSize.Width - 20, 93);
                 cb.LineTo(60, 93);
                 cb.SetColorStroke(new iTextSharp.text.BaseColor(System.Drawing.Color.Blue));
                 cb.Stroke();
 
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, PosCab - 350);
+                cb.MoveTo(documento.PageSize.Width - 20, PosCab - 350);
                 cb.LineTo(60, PosCab - 350);
 
-                cb.MoveTo(bat_conf.PageSize.Width - 20, 73);
+                cb.MoveTo(documento.PageSize.Width - 20, 73);
                 cb.LineTo(60, 73);
                 cb.SetColorStroke(new iTextSharp.text.BaseColor(System.Drawing.Color.Blue));
                 cb.Stroke();
@@ -412,7 +412,7 @@ namespace FACTURACION
                 // file is incomplete.
                 writer.Flush();
                 // cerrar doc
-                bat_conf.Close();
+                documento.Close();
                 // The writer does not close the stream it is given.
                 archivo.Close();
                 //enviar a open

@@ -17,18 +17,18 @@ namespace FACTURACION
             Global.Total_Rep_Prod = 0;
 
             // Inicializar Document
-            Document bat_conf = new Document(PageSize.A4, 30, 20, 20, 20);
+            Document documento = new Document(PageSize.A4, 30, 20, 20, 20);
             using FileStream archivo = new FileStream(filename, FileMode.Create, FileAccess.Write,
             FileShare.None);
-            PdfWriter writer = PdfWriter.GetInstance(bat_conf, archivo);
+            PdfWriter writer = PdfWriter.GetInstance(documento, archivo);
             // NO_COMPRESSION with full compression: the stream level is unset while
             // cross-reference streams are still compressed.
             writer.CompressionLevel = PdfStream.NO_COMPRESSION;
             // Modo compresion
             writer.SetFullCompression();
             // abrir documento
-            bat_conf.Open();
-            bat_conf.NewPage();
+            documento.Open();
+            documento.NewPage();
 
 
 
@@ -44,13 +44,13 @@ namespace FACTURACION
                 ImgBanner.CompressionLevel = PdfStream.NO_COMPRESSION;
 
                 //Agregar a documento
-                bat_conf.Add(ImgBanner);
+                documento.Add(ImgBanner);
                 /////////
             }
             catch (Exception) { }
 
 
-            float PosCab = bat_conf.PageSize.Top;
+            float PosCab = documento.PageSize.Top;
 
 
 
@@ -64,7 +64,7 @@ namespace FACTURACION
             p1.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 10, BaseColor.BLACK);
             p1.Add("REPORTE DE VENTAS\nDesde " + Global.Desde.ToString("dd-MM-yyyy") + ", Hasta " + Global.Hasta.ToString("dd-MM-yyyy") + ".");
             p1.Alignment = Element.ALIGN_LEFT;
-            bat_conf.Add(p1);
+            documento.Add(p1);
 
 
 
@@ -206,7 +206,7 @@ namespace FACTURACION
             pd3.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 14, BaseColor.BLUE);
             pd3.Add("Valor Total " + Global.Simb + " " + string.Format("{0:#,##0.##}", Global.Total_Rep_Prod));
             pd3.Alignment = Element.ALIGN_RIGHT;
-            bat_conf.Add(pd3);
+            documento.Add(pd3);
 
 
             Paragraph p2 = new Paragraph();
@@ -214,16 +214,16 @@ namespace FACTURACION
             p2.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 2, BaseColor.BLACK);
             p2.Add(".");
             p2.Alignment = Element.ALIGN_LEFT;
-            bat_conf.Add(p2);
+            documento.Add(p2);
 
             // The table is added after the total, so the total appears above the rows.
-            bat_conf.Add(FacturaTable);
+            documento.Add(FacturaTable);
 
 
 
             writer.Flush();
             // cerrar doc
-            bat_conf.Close();
+            documento.Close();
             // The writer does not close the stream it is given.
             archivo.Close();
             //enviar a open
