@@ -58,9 +58,9 @@ namespace FACTURACION
 
                 // arial.ttf and lucon.ttf are looked up by name, so they must be resolvable from
                 // the working directory or the call throws.
-                BaseFont bfTimes = BaseFont.CreateFont("arial.ttf",
+                BaseFont bfArial = BaseFont.CreateFont("arial.ttf",
                 "Identity-H", true);
-                cb.SetFontAndSize(bfTimes, 8);
+                cb.SetFontAndSize(bfArial, 8);
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "Fecha: " + DATE + HORA + NUM, 65, PosCab - 140, 0);
 
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "Fecha: " + DATE + HORA + NUM, 65, PosCab - 559, 0);
@@ -308,10 +308,10 @@ namespace FACTURACION
                     cb.SetColorFill(BaseColor.BLACK);
 
                     // A new BaseFont is created for every row; the content is identical each time.
-                    BaseFont bfTimes2 = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
+                    BaseFont bfLuconFilas = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
 
 
-                    cb.SetFontAndSize(bfTimes2, 8);
+                    cb.SetFontAndSize(bfLuconFilas, 8);
                     cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, CODIGOx + " " + CANTx + " " + DESCRIPCIONx + " " + PRECIOx2 + " " + Exentax2 + " " + iva5x2 + " " + iva10x2, 61.5f, (float)(PosCab - (PosDesc)), 0);
                     //duplicado
                     cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, CODIGOx + " " + CANTx + " " + DESCRIPCIONx + " " + PRECIOx2 + " " + Exentax2 + " " + iva5x2 + " " + iva10x2, 61.5f, (float)(PosCab - (PosDesc2)), 0);
@@ -359,8 +359,8 @@ namespace FACTURACION
                 cb.BeginText();
                 cb.SetColorFill(BaseColor.BLACK);
 
-                BaseFont bfTimes5 = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
-                cb.SetFontAndSize(bfTimes5, 8);
+                BaseFont bfLuconSubtotales = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
+                cb.SetFontAndSize(bfLuconSubtotales, 8);
                 // Subtotals are written with up to two decimals and no separators, right-aligned in
                 // 9 characters or kept whole when longer.
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "SUBTOTALES                                                                  " +
@@ -382,8 +382,8 @@ namespace FACTURACION
                 cb.BeginText();
                 cb.SetColorFill(BaseColor.BLACK);
 
-                BaseFont bfTimes3 = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
-                cb.SetFontAndSize(bfTimes3, 8);
+                BaseFont bfLuconTotal = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
+                cb.SetFontAndSize(bfLuconTotal, 8);
                 // The total in words is padded with dashes and cut to 88 characters so the amount
                 // always starts at the same column.
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, (NumTotal + "----------------------------------------------------------------------------------------------------").Substring(0, 88) + "| " + Global.Simb + " " + C, 61.5f, (float)(PosCab - 342), 0);
@@ -392,11 +392,11 @@ namespace FACTURACION
                 cb.EndText();
 
                 {
-                    BaseFont bfTimes4 = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
+                    BaseFont bfLuconIva = BaseFont.CreateFont("lucon.ttf", "Identity-H", true);
                     cb.BeginText();
                     cb.SetColorFill(BaseColor.BLACK);
 
-                    cb.SetFontAndSize(bfTimes4, 8);
+                    cb.SetFontAndSize(bfLuconIva, 8);
                     cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "LIQUIDACIÓN DEL IVA:  IVA 5%: " + String.Format("{0:#,##0.##}", Global.Total_iva5) + " | IVA 10%: " + String.Format("{0:#,##0.##}", Global.Total_iva10) + " | TOTAL DEL IVA: " + String.Format("{0:#,##0.##}", Global.Total_Iva), 61.5f, (float)(PosCab - 360), 0);
 
                     cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "LIQUIDACIÓN DEL IVA:  IVA 5%: " + String.Format("{0:#,##0.##}", Global.Total_iva5) + " | IVA 10%: " + String.Format("{0:#,##0.##}", Global.Total_iva10) + " | TOTAL DEL IVA: " + String.Format("{0:#,##0.##}", Global.Total_Iva), 61.5f, (float)(PosCab - 779), 0);
@@ -432,8 +432,8 @@ namespace FACTURACION
                 // DELETE ... LIMIT only parses when SQLite is built with that option enabled;
                 // without it this statement fails.
                 string delete = "DELETE FROM TEMPORAL LIMIT 16";
-                SQLiteCommand QinsertCOM = new SQLiteCommand(delete, Global.conexion);
-                QinsertCOM.ExecuteNonQuery();
+                SQLiteCommand QdeleteCOM = new SQLiteCommand(delete, Global.conexion);
+                QdeleteCOM.ExecuteNonQuery();
 
                 // Totals are cleared before recursing so the next page starts from zero instead of
                 // carrying this page's sums.

@@ -82,9 +82,9 @@ namespace FACTURACION
 
 
             Phrase phrase3 = new Phrase("CANT", FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-            PdfPCell phrase1 = new PdfPCell(phrase3);
-            phrase1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-            phrase1.BackgroundColor = new BaseColor(224, 255, 255);
+            PdfPCell tituloCant = new PdfPCell(phrase3);
+            tituloCant.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
+            tituloCant.BackgroundColor = new BaseColor(224, 255, 255);
 
             Paragraph paragraph3 = new Paragraph();
             paragraph3.Font = FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK);
@@ -92,14 +92,14 @@ namespace FACTURACION
 
 
             Phrase phrase4 = new Phrase("PRECIO/U", FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-            PdfPCell phrase2 = new PdfPCell(phrase4);
-            phrase2.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-            phrase2.BackgroundColor = new BaseColor(224, 255, 255);
+            PdfPCell tituloPrecio = new PdfPCell(phrase4);
+            tituloPrecio.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+            tituloPrecio.BackgroundColor = new BaseColor(224, 255, 255);
 
             Phrase phrase5 = new Phrase("SUBTOTAL", FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-            PdfPCell phrase6 = new PdfPCell(phrase5);
-            phrase6.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-            phrase6.BackgroundColor = new BaseColor(224, 255, 255);
+            PdfPCell tituloSubtotal = new PdfPCell(phrase5);
+            tituloSubtotal.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+            tituloSubtotal.BackgroundColor = new BaseColor(224, 255, 255);
 
             FacturaTable.HorizontalAlignment = Element.ALIGN_LEFT;
             FacturaTable.TotalWidth = 545f;
@@ -113,10 +113,10 @@ namespace FACTURACION
 
             FacturaTable.AddCell(paragraph);
             FacturaTable.AddCell(paragraph2);
-            FacturaTable.AddCell(phrase1);
+            FacturaTable.AddCell(tituloCant);
             FacturaTable.AddCell(paragraph3);
-            FacturaTable.AddCell(phrase2);
-            FacturaTable.AddCell(phrase6);
+            FacturaTable.AddCell(tituloPrecio);
+            FacturaTable.AddCell(tituloSubtotal);
 
 
             FacturaTable.DefaultCell.BackgroundColor = new BaseColor(255, 255, 255);
@@ -150,31 +150,31 @@ namespace FACTURACION
 
 
                     Phrase phrase7 = new Phrase(string.Format("{0:0.##}", QuerySQLite.GetDouble(2)), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-                    PdfPCell phrase71 = new PdfPCell(phrase7);
-                    phrase71.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                    phrase71.BackgroundColor = new BaseColor(255, 255, 255);
-                    phrase71.BorderColor = new BaseColor(211, 211, 211);
+                    PdfPCell celdaCant = new PdfPCell(phrase7);
+                    celdaCant.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
+                    celdaCant.BackgroundColor = new BaseColor(255, 255, 255);
+                    celdaCant.BorderColor = new BaseColor(211, 211, 211);
 
 
 
                     Phrase phrase8 = new Phrase(QuerySQLite.GetString(3), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-                    PdfPCell phrase81 = new PdfPCell(phrase8);
-                    phrase81.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-                    phrase81.BackgroundColor = new BaseColor(255, 255, 255);
-                    phrase81.BorderColor = new BaseColor(211, 211, 211);
+                    PdfPCell celdaDescripcion = new PdfPCell(phrase8);
+                    celdaDescripcion.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
+                    celdaDescripcion.BackgroundColor = new BaseColor(255, 255, 255);
+                    celdaDescripcion.BorderColor = new BaseColor(211, 211, 211);
 
                     Phrase phrase9 = new Phrase(string.Format("{0:#,##0.##}", QuerySQLite.GetDouble(4)), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-                    PdfPCell phrase91 = new PdfPCell(phrase9);
-                    phrase91.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-                    phrase91.BackgroundColor = new BaseColor(255, 255, 255);
-                    phrase91.BorderColor = new BaseColor(211, 211, 211);
+                    PdfPCell celdaPrecio = new PdfPCell(phrase9);
+                    celdaPrecio.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+                    celdaPrecio.BackgroundColor = new BaseColor(255, 255, 255);
+                    celdaPrecio.BorderColor = new BaseColor(211, 211, 211);
 
 
                     Phrase phrase11 = new Phrase(string.Format("{0:#,##0.##}", QuerySQLite.GetDouble(5)), FontFactory.GetFont(FontFactory.DefaultEncoding, 9, BaseColor.BLACK));
-                    PdfPCell phrase10 = new PdfPCell(phrase11);
-                    phrase10.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-                    phrase10.BackgroundColor = new BaseColor(255, 255, 255);
-                    phrase10.BorderColor = new BaseColor(211, 211, 211);
+                    PdfPCell celdaSubtotal = new PdfPCell(phrase11);
+                    celdaSubtotal.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+                    celdaSubtotal.BackgroundColor = new BaseColor(255, 255, 255);
+                    celdaSubtotal.BorderColor = new BaseColor(211, 211, 211);
 
 
                     //--------------
@@ -184,10 +184,10 @@ namespace FACTURACION
                     FacturaTable.DefaultCell.BorderColor = new BaseColor(211, 211, 211);
                     FacturaTable.AddCell(paragraph4);
                     FacturaTable.AddCell(paragraph5);
-                    FacturaTable.AddCell(phrase71);
-                    FacturaTable.AddCell(phrase81);
-                    FacturaTable.AddCell(phrase91);
-                    FacturaTable.AddCell(phrase10);
+                    FacturaTable.AddCell(celdaCant);
+                    FacturaTable.AddCell(celdaDescripcion);
+                    FacturaTable.AddCell(celdaPrecio);
+                    FacturaTable.AddCell(celdaSubtotal);
 
                     Global.Total_Rep_Prod = Global.Total_Rep_Prod + QuerySQLite.GetDouble(5);
 
