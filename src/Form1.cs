@@ -44,7 +44,7 @@ namespace FACTURACION
             Global.RazonS = txtRazonSocial.Text;
             Global.RUC = txtRuc.Text;
             Global.DIRECCION_F = txtDireccion.Text;
-            Global.mJE_ = txtMensaje.Text;
+            Global.Mensaje = txtMensaje.Text;
             Global.Condi = cmbCondicion.Text;
             // The sale is kept in ventas for the report before Facturar empties TEMPORAL.
             SQLiteCommand q = new SQLiteCommand("INSERT INTO ventas (fecha, codigo, cant, descripcion, venta) SELECT @fecha, CODIGO, CANT, DESCRIPCION, VENTA FROM TEMPORAL", Global.conexion);

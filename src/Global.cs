@@ -10,7 +10,7 @@ namespace FACTURACION
     class Global
     {
         public static bool VCredito = false;
-        public static string RazonS, RUC, Totalx, Condi, Condicion, Entregax, Vueltox, mJE_ = "";
+        public static string RazonS, RUC, Totalx, Condi, Condicion, Entregax, Vueltox, Mensaje = "";
         public static int ID_cliente;
         public static string MontoP;
         public static string NUM_FACT;

@@ -402,9 +402,9 @@ namespace FACTURACION
                     cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, "LIQUIDACIÓN DEL IVA:  IVA 5%: " + String.Format("{0:#,##0.##}", Global.Total_iva5) + " | IVA 10%: " + String.Format("{0:#,##0.##}", Global.Total_iva10) + " | TOTAL DEL IVA: " + String.Format("{0:#,##0.##}", Global.Total_Iva), 61.5f, (float)(PosCab - 779), 0);
 
 
-                    // mJE_ is a free message printed under the VAT summary on both copies.
-                    cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, Global.mJE_, 61.5f, (float)(PosCab - 373), 0);
-                    cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, Global.mJE_, 61.5f, (float)(PosCab - 792), 0);
+                    // Mensaje is a free message printed under the VAT summary on both copies.
+                    cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, Global.Mensaje, 61.5f, (float)(PosCab - 373), 0);
+                    cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, Global.Mensaje, 61.5f, (float)(PosCab - 792), 0);
                     cb.EndText();
                 }
 
