@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace FACTURACION
@@ -27,14 +28,21 @@ namespace FACTURACION
             dgvItems.DataSource = items;
         }
 
+        // Mono's NumericUpDown can miss a typed number in Value, so the number is read from what the box shows.
+        private static double Valor(NumericUpDown caja)
+        {
+            decimal numero;
+            return (double)(decimal.TryParse(caja.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out numero) ? numero : caja.Value);
+        }
+
         private void btnAgregar_Click(object sender, EventArgs e)
         {
             SQLiteCommand q = new SQLiteCommand("INSERT INTO TEMPORAL (CODIGO, CANT, DESCRIPCION, IVA, VENTA) VALUES (@codigo, @cant, @descripcion, @iva, @venta)", Global.conexion);
             q.Parameters.AddWithValue("@codigo", txtCodigo.Text);
-            q.Parameters.AddWithValue("@cant", (double)numCantidad.Value);
+            q.Parameters.AddWithValue("@cant", Valor(numCantidad));
             q.Parameters.AddWithValue("@descripcion", txtDescripcion.Text);
             q.Parameters.AddWithValue("@iva", double.Parse(cmbIva.Text));
-            q.Parameters.AddWithValue("@venta", (double)numPrecio.Value);
+            q.Parameters.AddWithValue("@venta", Valor(numPrecio));
             q.ExecuteNonQuery();
             CargarItems();
         }

@@ -15,10 +15,10 @@ namespace FACTURACION.Tests
         static void Agregar(Form1 form, string codigo, decimal cant, string descripcion, string iva, decimal precio)
         {
             Control<TextBox>(form, "txtCodigo").Text = codigo;
-            Control<NumericUpDown>(form, "numCantidad").Value = cant;
+            Control<NumericUpDown>(form, "numCantidad").Text = cant.ToString();
             Control<TextBox>(form, "txtDescripcion").Text = descripcion;
             Control<ComboBox>(form, "cmbIva").SelectedItem = iva;
-            Control<NumericUpDown>(form, "numPrecio").Value = precio;
+            Control<NumericUpDown>(form, "numPrecio").Text = precio.ToString();
             Control<Button>(form, "btnAgregar").PerformClick();
         }
 
