@@ -14,7 +14,7 @@ namespace iTextSharp.text
 
         extension(Image)
         {
-            public static Image GetInstance(string filename, bool recover) => Image.GetInstance(filename);
+            public static Image GetInstance(string filename, bool recover) => Image.GetInstance(System.IO.Path.GetFullPath(filename));
         }
 
         public static bool Add(this Paragraph paragraph, string text) => paragraph.Add(new Chunk(text, paragraph.Font));

@@ -1,5 +1,10 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace FACTURACION.Tests
@@ -82,8 +87,15 @@ namespace FACTURACION.Tests
             Global.Desde = DateTime.Today;
             Global.Hasta = DateTime.Today;
 
+            using (var logo = new Bitmap(200, 60))
+            {
+                logo.Save("logo.png", ImageFormat.Png);
+            }
             new pdf_ReportPRO().Mostrar_ReportPRO_pdf();
+            File.Delete("logo.png");
             Assert.Contains("Valor Total Gs. 17,000", Base.Texto("REPORTE.pdf"));
+            var imagenes = Process.Start(new ProcessStartInfo("pdfimages", "-list REPORTE.pdf") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.Single(Regex.Matches(imagenes.StandardOutput.ReadToEnd(), @"^ +\d+ +\d+ +image ", RegexOptions.Multiline));
             new pdf_ReportPRO().Mostrar_ReportPRO_pdf();
             Assert.Contains("Valor Total Gs. 17,000", Base.Texto("REPORTE.pdf"));
         }
